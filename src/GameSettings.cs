@@ -445,7 +445,10 @@ public class GameSettings : MonoBehaviour {
 	public static bool CheckIsAndroidTV()
 	{
 		// The result is cached in statics after the first call, so the JNI lookups run once per
-		// process. The method calls into Android classes with no platform guard.
+		// process. Android's classes exist only on Android: elsewhere the answer is false.
+		if (Application.platform != RuntimePlatform.Android)
+			return false;
+		
 		if (!WasCheckIsAndroidTV)
 		{
 			IsAndroidTV = false;

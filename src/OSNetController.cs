@@ -378,6 +378,11 @@ public class OSNetController : MonoBehaviour
 	private void OnPhotonRandomJoinFailed()
 	{
 		global::UnityEngine.Debug.LogError("OnPhotonRandomJoinFailed");
+		// Join-or-create keeps its 3-second window running: it ends in CreatePublicRoom.
+		if (this.CurrentMode == OSNetController.NETMODE.JOIN_OR_CREATE_RANDOM_PUBLIC_ROOM)
+		{
+			return;
+		}
 		if (MultiJoiningButtonPanel.Get())
 		{
 			MultiJoiningButtonPanel.Get().Label.SetText(ScriptLocalization.Get("OnlineMulti/JOIN_RANDOM_ROOM_FAILED") + " " + ScriptLocalization.Get("OnlineMulti/RECONNECTING"));

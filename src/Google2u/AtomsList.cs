@@ -594,11 +594,11 @@ namespace Google2u
 			IGoogle2uRow _tmp=null;
 			try {
 				// The enum value is used as a list index, with no lookup by key. A value cast from
-				// an int outside 0–223 makes the List indexer throw ArgumentOutOfRangeException.
-				// That exception is not of the type caught below, so it leaves this method.
+				// an int outside 0–223 makes the List indexer throw ArgumentOutOfRangeException,
+				// which the catch below logs before null is returned.
 				_tmp = Rows[(int)in_RowID]; 	
 			}
-			catch (System.Collections.Generic.KeyNotFoundException e) {
+			catch (System.ArgumentOutOfRangeException e) {
 				// This logs the enum member's name or number followed by the exception message.
 				Debug.LogError(in_RowID + " not found: " + e.Message);
 			}
@@ -619,7 +619,7 @@ namespace Google2u
 				// are kept in step.
 				_tmp = Rows[(int)in_RowID]; 	
 			}
-			catch (System.Collections.Generic.KeyNotFoundException e) {
+			catch (System.ArgumentOutOfRangeException e) {
 				// The message uses the member's name, or its number when the value is not a
 				// defined member.
 				Debug.LogError(in_RowID + " not found: " + e.Message);
