@@ -195,7 +195,7 @@ public class OSNetControllerTests : World
 		Assert.Equal((Text("PASSWORD_TAKEN"), MultiJoiningButtonPanel.MenuState.JOINONLINE, true), (Panel.Label.text, Panel.GetState(), PhotonNetwork.connected));
 		Run(0.4f);
 		Assert.Equal((MultiJoiningButtonPanel.MenuState.MULTIPRIVATE, false), (Panel.GetState(), PhotonNetwork.connected));
-		Assert.Equal(-130f, Panel.Hands.transform.localPosition.y);
+		Assert.Equal(-130f, Panel.Hands.gameObject.transform.localPosition.y);
 		Net.JoinOrCreatePrivateRoom("Duel", "free");
 		Run(0.1f);
 		Assert.Equal(("free", Text("WAITING_FOR_OPPONENT")), (PhotonNetwork.room.name, Panel.Label.text));

@@ -172,16 +172,6 @@ namespace UnityEngine
 		internal bool Started;
 
 		public GameObject gameObject { get; internal set; }
-
-		public Transform transform
-		{
-			get { return gameObject.transform; }
-		}
-
-		public T GetComponent<T>()
-		{
-			return gameObject.GetComponent<T>();
-		}
 	}
 
 	public class Behaviour : Component
