@@ -57,8 +57,10 @@ namespace UnityEngine
 				if (component is Transform)
 					continue;
 				Component clone = copy.Add(component.GetType());
+				// Unity doesn't serialize dictionaries: the copy keeps its own from the field's initializer.
 				foreach (FieldInfo field in component.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
-					field.SetValue(clone, field.GetValue(component));
+					if (!typeof(System.Collections.IDictionary).IsAssignableFrom(field.FieldType))
+						field.SetValue(clone, field.GetValue(component));
 				added.Add(clone);
 			}
 			Engine.Enter(copy);
