@@ -17,6 +17,8 @@ public class GameSettingsTests : World
 	{
 		CanvasController canvas = new GameObject("Canvas").AddComponent<CanvasController>();
 		canvas.ConfirmBox = ClosedBox();
+		canvas.PauseMenu = new GameObject("PauseMenu");
+		canvas.PauseMenu.SetActive(false);
 		return canvas;
 	}
 
@@ -169,11 +171,11 @@ public class GameSettingsTests : World
 	public void FocusAndPauseCoverTheGameAndPauseItOutsideOnlineAndTwitchGames()
 	{
 		GameSettings settings = GameSettings.Instance;
-		Canvas();
+		CanvasController canvas = Canvas();
 		GameBaseController game = new GameObject("Game").AddComponent<GameBaseController>();
 
 		Engine.SendFocus(false);
-		Assert.Equal((true, 0f), (game.Paused, Time.timeScale));
+		Assert.Equal((true, true, 0f), (game.Paused, canvas.PauseMenu.activeSelf, Time.timeScale));
 		Assert.Equal((true, CursorLockMode.Locked, null), (ScreenLocker.Instance.gameObject.activeSelf, Cursor.lockState, Engine.CursorTexture));
 		Engine.SendFocus(true);
 		Assert.Equal((false, CursorLockMode.None, CursorTexture), (ScreenLocker.Instance.gameObject.activeSelf, Cursor.lockState, Engine.CursorTexture));
