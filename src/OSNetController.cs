@@ -54,8 +54,9 @@ public class OSNetController : MonoBehaviour
 		{
 			// The room creator learns about the second player here by polling, since OnJoinedRoom
 			// fires only for its own join. The joining side goes through
-			// PrepareJoinAndGoToNextScene.
-			if (PhotonNetwork.room.playerCount == 2)
+			// PrepareJoinAndGoToNextScene. A disconnect, such as the one a pause makes, leaves no
+			// room to poll.
+			if (PhotonNetwork.room != null && PhotonNetwork.room.playerCount == 2)
 			{
 				switch (this.CurrentMode)
 				{

@@ -268,6 +268,15 @@ public class OSNetControllerTests : World
 		Engine.SendPause(true);
 		Run(0.04f);
 		Assert.Equal(Text("DISCONNECTED"), Panel.Label.text);
+
+		// A pause while waiting for an opponent takes the room away with the connection.
+		Engine.SendPause(false);
+		Net.CreatePublicRoom("Duel");
+		Run(0.1f);
+		Assert.Equal(Text("WAITING_FOR_OPPONENT"), Panel.Label.text);
+		Engine.SendPause(true);
+		Assert.DoesNotContain("Exception", Errors(() => Run(0.1f)));
+		Assert.Equal(Text("DISCONNECTED"), Panel.Label.text);
 	}
 
 	[Fact]
