@@ -82,7 +82,7 @@ public class OSNetController : MonoBehaviour
 				if (this.TimeSinceLastJoinRandomOrCustomRoom >= 0f)
 				{
 					this.TimeSinceLastJoinRandomOrCustomRoom += Time.unscaledDeltaTime;
-					bool flag = false;
+					bool joinSent = false;
 					// For the first 3 seconds after the lobby is joined, it polls the lobby room
 					// list every frame and joins the first open room with fewer than 2 players.
 					if (this.TimeSinceLastJoinRandomOrCustomRoom <= 3f)
@@ -97,7 +97,7 @@ public class OSNetController : MonoBehaviour
 									global::UnityEngine.Debug.Log("Try JoinRoom " + roomInfo.name);
 									if (PhotonNetwork.JoinRoom(roomInfo.name))
 									{
-										flag = true;
+										joinSent = true;
 										// Stopping the timer here keeps a later frame from sending
 										// a second JoinRoom while this one is still pending.
 										this.TimeSinceLastJoinRandomOrCustomRoom = -1f;
@@ -110,7 +110,7 @@ public class OSNetController : MonoBehaviour
 					// Give up on joining after 3 seconds without success. Setting -2 stops this
 					// branch from running again and also keeps OnDisconnectedFromPhoton from
 					// showing the disconnected text for the disconnect this branch causes itself.
-					if (!flag && this.TimeSinceLastJoinRandomOrCustomRoom >= 3f)
+					if (!joinSent && this.TimeSinceLastJoinRandomOrCustomRoom >= 3f)
 					{
 						this.TimeSinceLastJoinRandomOrCustomRoom = -2f;
 						PhotonNetwork.LeaveLobby();
@@ -357,22 +357,16 @@ public class OSNetController : MonoBehaviour
 			}
 			break;
 		case OSNetController.NETMODE.CREATE_PRIVATE_ROOM:
-		{
-			RoomOptions roomOptions2 = this.PrepareRoomOptions(false);
 			// The password is used as the room name. A private room is found only by joining that
 			// exact name, and the room is not visible in lobby lists.
-			PhotonNetwork.CreateRoom(this.PrivatePassword, roomOptions2, null);
+			PhotonNetwork.CreateRoom(this.PrivatePassword, this.PrepareRoomOptions(false), null);
 			break;
-		}
 		case OSNetController.NETMODE.JOIN_PRIVATE_ROOM:
 			PhotonNetwork.JoinRoom(this.PrivatePassword);
 			break;
 		case OSNetController.NETMODE.JOIN_OR_CREATE_PRIVATE_ROOM:
-		{
-			RoomOptions roomOptions3 = this.PrepareRoomOptions(false);
-			PhotonNetwork.JoinOrCreateRoom(this.PrivatePassword, roomOptions3, null);
+			PhotonNetwork.JoinOrCreateRoom(this.PrivatePassword, this.PrepareRoomOptions(false), null);
 			break;
-		}
 		}
 	}
 
@@ -394,7 +388,7 @@ public class OSNetController : MonoBehaviour
 	private void OnPhotonJoinRoomFailed(object[] cause)
 	{
 		global::UnityEngine.Debug.LogError("OnPhotonJoinRoomFailed. " + cause[1]);
-		bool flag = false;
+		bool passwordTaken = false;
 		if (this.CurrentMode == OSNetController.NETMODE.CREATE_PRIVATE_ROOM || this.CurrentMode == OSNetController.NETMODE.JOIN_OR_CREATE_PRIVATE_ROOM)
 		{
 			// These two error codes are treated as the name already being taken. In that case no
@@ -402,7 +396,7 @@ public class OSNetController : MonoBehaviour
 			// instead, but only if the menu is still on that screen and the mode hasn't changed.
 			if (cause[0].GetType() == typeof(short) && ((short)cause[0] == 32765 || (short)cause[0] == 32764) && MultiJoiningButtonPanel.Get())
 			{
-				flag = true;
+				passwordTaken = true;
 				MultiJoiningButtonPanel.Get().Label.SetText(ScriptLocalization.Get("OnlineMulti/PASSWORD_TAKEN"));
 				this.OnPhotonJoinRoomFailedPrivateLeanTweenID = LeanTween.delayedCall(3f, delegate()
 				{
@@ -417,7 +411,7 @@ public class OSNetController : MonoBehaviour
 				}).id;
 			}
 		}
-		if (!flag && MultiJoiningButtonPanel.Get())
+		if (!passwordTaken && MultiJoiningButtonPanel.Get())
 		{
 			MultiJoiningButtonPanel.Get().Label.SetText(ScriptLocalization.Get("OnlineMulti/JOIN_ROOM_FAILED") + " " + ScriptLocalization.Get("OnlineMulti/RECONNECTING"));
 			this.PrepareRepeatLastOperation();
