@@ -7,9 +7,9 @@ public class OSNetController : MonoBehaviour
 {
 	private static OSNetController Instance = null;
 
-	private OSNetController.NETMODE CurrentMode = OSNetController.NETMODE.NONE;
+	private NETMODE CurrentMode = NETMODE.NONE;
 
-	private OSNetController.NETMODE LastMode = OSNetController.NETMODE.NONE;
+	private NETMODE LastMode = NETMODE.NONE;
 
 	private string PrivatePassword;
 
@@ -60,20 +60,20 @@ public class OSNetController : MonoBehaviour
 			{
 				switch (this.CurrentMode)
 				{
-				case OSNetController.NETMODE.CREATE_PRIVATE_ROOM:
-				case OSNetController.NETMODE.CREATE_PUBLIC_ROOM:
-				case OSNetController.NETMODE.JOIN_OR_CREATE_RANDOM_PUBLIC_ROOM:
-				case OSNetController.NETMODE.JOIN_OR_CREATE_CUSTOM_PUBLIC_ROOM:
-				case OSNetController.NETMODE.JOIN_OR_CREATE_PRIVATE_ROOM:
+				case NETMODE.CREATE_PRIVATE_ROOM:
+				case NETMODE.CREATE_PUBLIC_ROOM:
+				case NETMODE.JOIN_OR_CREATE_RANDOM_PUBLIC_ROOM:
+				case NETMODE.JOIN_OR_CREATE_CUSTOM_PUBLIC_ROOM:
+				case NETMODE.JOIN_OR_CREATE_PRIVATE_ROOM:
 					this.GoToNextScene();
 					break;
 				}
 			}
 			this.TimeSinceLastJoinRandomOrCustomRoom = -1f;
 		}
-		else if (!global::UnityEngine.Application.isLoadingLevel)
+		else if (!Application.isLoadingLevel)
 		{
-			if (this.CurrentMode == OSNetController.NETMODE.JOIN_OR_CREATE_RANDOM_PUBLIC_ROOM || this.CurrentMode == OSNetController.NETMODE.JOIN_OR_CREATE_CUSTOM_PUBLIC_ROOM)
+			if (this.CurrentMode == NETMODE.JOIN_OR_CREATE_RANDOM_PUBLIC_ROOM || this.CurrentMode == NETMODE.JOIN_OR_CREATE_CUSTOM_PUBLIC_ROOM)
 			{
 				// -1 means idle and -2 means the switch to creating a room is under way. Only
 				// values of 0 or more count as an active join window. OnJoinedLobby starts the
@@ -94,7 +94,7 @@ public class OSNetController : MonoBehaviour
 							{
 								if (roomInfo.playerCount < 2 && roomInfo.open)
 								{
-									global::UnityEngine.Debug.Log("Try JoinRoom " + roomInfo.name);
+									Debug.Log("Try JoinRoom " + roomInfo.name);
 									if (PhotonNetwork.JoinRoom(roomInfo.name))
 									{
 										joinSent = true;
@@ -115,7 +115,7 @@ public class OSNetController : MonoBehaviour
 						this.TimeSinceLastJoinRandomOrCustomRoom = -2f;
 						PhotonNetwork.LeaveLobby();
 						PhotonNetwork.Disconnect();
-						global::UnityEngine.Debug.Log("CreatePublicRoom " + this.NextSceneName);
+						Debug.Log("CreatePublicRoom " + this.NextSceneName);
 						// CreatePublicRoom overwrites CurrentMode with CREATE_PUBLIC_ROOM, so the
 						// join-or-create mode has to be kept in LastMode first.
 						this.LastMode = this.CurrentMode;
@@ -132,7 +132,7 @@ public class OSNetController : MonoBehaviour
 
 	private void GoToNextScene()
 	{
-		global::UnityEngine.Debug.Log("GoToNextScene()");
+		Debug.Log("GoToNextScene()");
 		this.WaitForOpponent = false;
 		this.TimeSinceCreatePublicRoom = -1f;
 		this.TimeSinceLastJoinRandomOrCustomRoom = -1f;
@@ -146,8 +146,8 @@ public class OSNetController : MonoBehaviour
 	/// </summary>
 	public void PrepareRepeatLastOperation()
 	{
-		global::UnityEngine.Debug.Log("PrepareRepeatLastOperation()");
-		if (this.CurrentMode != OSNetController.NETMODE.NONE)
+		Debug.Log("PrepareRepeatLastOperation()");
+		if (this.CurrentMode != NETMODE.NONE)
 		{
 			if (PhotonNetwork.lobby != null)
 			{
@@ -172,28 +172,28 @@ public class OSNetController : MonoBehaviour
 	/// </summary>
 	public void TryRepeatLastOperation()
 	{
-		global::UnityEngine.Debug.Log("TryRepeatLastOperation()");
+		Debug.Log("TryRepeatLastOperation()");
 		switch (this.CurrentMode)
 		{
-		case OSNetController.NETMODE.JOIN_RANDOM_ROOM:
+		case NETMODE.JOIN_RANDOM_ROOM:
 			this.JoinRandomRoom();
 			break;
-		case OSNetController.NETMODE.JOIN_PRIVATE_ROOM:
+		case NETMODE.JOIN_PRIVATE_ROOM:
 			this.JoinPrivateRoom(this.PrivatePassword);
 			break;
-		case OSNetController.NETMODE.CREATE_PRIVATE_ROOM:
+		case NETMODE.CREATE_PRIVATE_ROOM:
 			this.CreatePrivateRoom(this.NextSceneName, this.PrivatePassword);
 			break;
-		case OSNetController.NETMODE.CREATE_PUBLIC_ROOM:
+		case NETMODE.CREATE_PUBLIC_ROOM:
 			this.CreatePublicRoom(this.NextSceneName);
 			break;
-		case OSNetController.NETMODE.JOIN_OR_CREATE_RANDOM_PUBLIC_ROOM:
+		case NETMODE.JOIN_OR_CREATE_RANDOM_PUBLIC_ROOM:
 			this.JoinOrCreateRandomPublicRoom(this.NextSceneName);
 			break;
-		case OSNetController.NETMODE.JOIN_OR_CREATE_CUSTOM_PUBLIC_ROOM:
+		case NETMODE.JOIN_OR_CREATE_CUSTOM_PUBLIC_ROOM:
 			this.JoinOrCreateCustomPublicRoom(this.NextSceneName);
 			break;
-		case OSNetController.NETMODE.JOIN_OR_CREATE_PRIVATE_ROOM:
+		case NETMODE.JOIN_OR_CREATE_PRIVATE_ROOM:
 			this.JoinOrCreatePrivateRoom(this.NextSceneName, this.PrivatePassword);
 			break;
 		}
@@ -201,78 +201,78 @@ public class OSNetController : MonoBehaviour
 
 	public void JoinRandomRoom()
 	{
-		global::UnityEngine.Debug.Log("JoinRandomRoom");
+		Debug.Log("JoinRandomRoom");
 		if (MultiJoiningButtonPanel.Get())
 		{
 			MultiJoiningButtonPanel.Get().Label.SetText(ScriptLocalization.Get("OnlineMulti/JOINING_TO_GAME"));
 		}
 		this.TimeToRepeatLastOperation = 0f;
-		this.CurrentMode = OSNetController.NETMODE.JOIN_RANDOM_ROOM;
+		this.CurrentMode = NETMODE.JOIN_RANDOM_ROOM;
 		this.ConnectToPhoton();
 	}
 
 	public void JoinOrCreateRandomPublicRoom(string sceneName)
 	{
-		global::UnityEngine.Debug.Log("JoinOrCreateRandomPublicRoom: " + sceneName);
+		Debug.Log("JoinOrCreateRandomPublicRoom: " + sceneName);
 		if (MultiJoiningButtonPanel.Get())
 		{
 			MultiJoiningButtonPanel.Get().Label.SetText(ScriptLocalization.Get("OnlineMulti/JOINING_TO_GAME"));
 		}
 		this.TimeToRepeatLastOperation = 0f;
 		this.NextSceneName = sceneName;
-		this.CurrentMode = OSNetController.NETMODE.JOIN_OR_CREATE_RANDOM_PUBLIC_ROOM;
+		this.CurrentMode = NETMODE.JOIN_OR_CREATE_RANDOM_PUBLIC_ROOM;
 		this.ConnectToPhoton();
 	}
 
 	public void JoinOrCreateCustomPublicRoom(string sceneName)
 	{
-		global::UnityEngine.Debug.Log("JoinOrCreateCustomPublicRoom: " + sceneName);
+		Debug.Log("JoinOrCreateCustomPublicRoom: " + sceneName);
 		if (MultiJoiningButtonPanel.Get())
 		{
 			MultiJoiningButtonPanel.Get().Label.SetText(ScriptLocalization.Get("OnlineMulti/JOINING_TO_GAME"));
 		}
 		this.TimeToRepeatLastOperation = 0f;
 		this.NextSceneName = sceneName;
-		this.CurrentMode = OSNetController.NETMODE.JOIN_OR_CREATE_CUSTOM_PUBLIC_ROOM;
+		this.CurrentMode = NETMODE.JOIN_OR_CREATE_CUSTOM_PUBLIC_ROOM;
 		this.ConnectToPhoton();
 	}
 
 	public void JoinPrivateRoom(string password)
 	{
-		global::UnityEngine.Debug.Log("JoinPrivateRoom");
+		Debug.Log("JoinPrivateRoom");
 		if (MultiJoiningButtonPanel.Get())
 		{
 			MultiJoiningButtonPanel.Get().Label.SetText(ScriptLocalization.Get("OnlineMulti/JOINING_TO_GAME"));
 		}
 		this.TimeToRepeatLastOperation = 0f;
 		this.PrivatePassword = password;
-		this.CurrentMode = OSNetController.NETMODE.JOIN_PRIVATE_ROOM;
+		this.CurrentMode = NETMODE.JOIN_PRIVATE_ROOM;
 		this.ConnectToPhoton();
 	}
 
 	public void CreatePrivateRoom(string sceneName, string password)
 	{
-		global::UnityEngine.Debug.Log("CreatePrivateRoom");
+		Debug.Log("CreatePrivateRoom");
 		this.TimeToRepeatLastOperation = 0f;
 		this.NextSceneName = sceneName;
 		this.PrivatePassword = password;
-		this.CurrentMode = OSNetController.NETMODE.CREATE_PRIVATE_ROOM;
+		this.CurrentMode = NETMODE.CREATE_PRIVATE_ROOM;
 		this.ConnectToPhoton();
 	}
 
 	public void JoinOrCreatePrivateRoom(string sceneName, string password)
 	{
-		global::UnityEngine.Debug.Log("JoinOrCreatePrivateRoom");
+		Debug.Log("JoinOrCreatePrivateRoom");
 		this.TimeToRepeatLastOperation = 0f;
 		this.NextSceneName = sceneName;
 		this.PrivatePassword = password;
-		this.CurrentMode = OSNetController.NETMODE.JOIN_OR_CREATE_PRIVATE_ROOM;
+		this.CurrentMode = NETMODE.JOIN_OR_CREATE_PRIVATE_ROOM;
 		this.ConnectToPhoton();
 	}
 
 	public void CreatePublicRoom(string sceneName)
 	{
-		global::UnityEngine.Debug.Log("CreatePublicRoom");
+		Debug.Log("CreatePublicRoom");
 		this.TimeToRepeatLastOperation = 0f;
 		this.TimeSinceCreatePublicRoom = 0f;
 		if (this.LastReconnectLeanTweanId >= 0)
@@ -284,7 +284,7 @@ public class OSNetController : MonoBehaviour
 		// likely meant to keep two clients from retrying in lockstep.
 		this.TimeToRepeatLastMode = 5f + UnityEngine.Random.Range(0f, 10f);
 		this.NextSceneName = sceneName;
-		this.CurrentMode = OSNetController.NETMODE.CREATE_PUBLIC_ROOM;
+		this.CurrentMode = NETMODE.CREATE_PUBLIC_ROOM;
 		this.ConnectToPhoton();
 	}
 
@@ -320,10 +320,10 @@ public class OSNetController : MonoBehaviour
 	/// </summary>
 	private void OnJoinedLobby()
 	{
-		global::UnityEngine.Debug.Log("OnJoinedLobby with CurrentMode: " + this.CurrentMode);
+		Debug.Log("OnJoinedLobby with CurrentMode: " + this.CurrentMode);
 		switch (this.CurrentMode)
 		{
-		case OSNetController.NETMODE.CREATE_PUBLIC_ROOM:
+		case NETMODE.CREATE_PUBLIC_ROOM:
 		{
 			RoomOptions roomOptions = this.PrepareRoomOptions(true);
 			// Only listed properties can be seen in lobby room lists. Here that is the scene name,
@@ -335,10 +335,10 @@ public class OSNetController : MonoBehaviour
 			PhotonNetwork.CreateRoom(null, roomOptions, null);
 			break;
 		}
-		case OSNetController.NETMODE.JOIN_RANDOM_ROOM:
+		case NETMODE.JOIN_RANDOM_ROOM:
 			PhotonNetwork.JoinRandomRoom();
 			break;
-		case OSNetController.NETMODE.JOIN_OR_CREATE_RANDOM_PUBLIC_ROOM:
+		case NETMODE.JOIN_OR_CREATE_RANDOM_PUBLIC_ROOM:
 			// The -1 check keeps a second lobby join, for example after a reconnect, from starting
 			// another join window while one is still running.
 			if (this.TimeSinceLastJoinRandomOrCustomRoom == -1f)
@@ -347,24 +347,24 @@ public class OSNetController : MonoBehaviour
 				this.TimeSinceLastJoinRandomOrCustomRoom = 0f;
 			}
 			break;
-		case OSNetController.NETMODE.JOIN_OR_CREATE_CUSTOM_PUBLIC_ROOM:
+		case NETMODE.JOIN_OR_CREATE_CUSTOM_PUBLIC_ROOM:
 			// This mode sends no join request of its own. It only opens the 3-second window so
 			// that Update can pick a room from the lobby list.
 			if (this.TimeSinceLastJoinRandomOrCustomRoom == -1f)
 			{
-				global::UnityEngine.Debug.Log("JOIN_OR_CREATE_CUSTOM_PUBLIC_ROOM JoinRandomRoom: " + this.NextSceneName);
+				Debug.Log("JOIN_OR_CREATE_CUSTOM_PUBLIC_ROOM JoinRandomRoom: " + this.NextSceneName);
 				this.TimeSinceLastJoinRandomOrCustomRoom = 0f;
 			}
 			break;
-		case OSNetController.NETMODE.CREATE_PRIVATE_ROOM:
+		case NETMODE.CREATE_PRIVATE_ROOM:
 			// The password is used as the room name. A private room is found only by joining that
 			// exact name, and the room is not visible in lobby lists.
 			PhotonNetwork.CreateRoom(this.PrivatePassword, this.PrepareRoomOptions(false), null);
 			break;
-		case OSNetController.NETMODE.JOIN_PRIVATE_ROOM:
+		case NETMODE.JOIN_PRIVATE_ROOM:
 			PhotonNetwork.JoinRoom(this.PrivatePassword);
 			break;
-		case OSNetController.NETMODE.JOIN_OR_CREATE_PRIVATE_ROOM:
+		case NETMODE.JOIN_OR_CREATE_PRIVATE_ROOM:
 			PhotonNetwork.JoinOrCreateRoom(this.PrivatePassword, this.PrepareRoomOptions(false), null);
 			break;
 		}
@@ -372,9 +372,9 @@ public class OSNetController : MonoBehaviour
 
 	private void OnPhotonRandomJoinFailed()
 	{
-		global::UnityEngine.Debug.LogError("OnPhotonRandomJoinFailed");
+		Debug.LogError("OnPhotonRandomJoinFailed");
 		// Join-or-create keeps its 3-second window running: it ends in CreatePublicRoom.
-		if (this.CurrentMode == OSNetController.NETMODE.JOIN_OR_CREATE_RANDOM_PUBLIC_ROOM)
+		if (this.CurrentMode == NETMODE.JOIN_OR_CREATE_RANDOM_PUBLIC_ROOM)
 		{
 			return;
 		}
@@ -387,9 +387,9 @@ public class OSNetController : MonoBehaviour
 
 	private void OnPhotonJoinRoomFailed(object[] cause)
 	{
-		global::UnityEngine.Debug.LogError("OnPhotonJoinRoomFailed. " + cause[1]);
+		Debug.LogError("OnPhotonJoinRoomFailed. " + cause[1]);
 		bool passwordTaken = false;
-		if (this.CurrentMode == OSNetController.NETMODE.CREATE_PRIVATE_ROOM || this.CurrentMode == OSNetController.NETMODE.JOIN_OR_CREATE_PRIVATE_ROOM)
+		if (this.CurrentMode == NETMODE.CREATE_PRIVATE_ROOM || this.CurrentMode == NETMODE.JOIN_OR_CREATE_PRIVATE_ROOM)
 		{
 			// These two error codes are treated as the name already being taken. In that case no
 			// automatic retry happens. After 3 seconds the private menu option is pressed again
@@ -402,7 +402,7 @@ public class OSNetController : MonoBehaviour
 				{
 					if (MultiJoiningButtonPanel.Get().GetState() == MultiJoiningButtonPanel.MenuState.JOINONLINE && GameSettings.Instance.OnlineMultiPlayerGameType == GameSettings.EOnlineMultiPlayerGameType.PRIVATE)
 					{
-						if (this.CurrentMode == OSNetController.NETMODE.CREATE_PRIVATE_ROOM || this.CurrentMode == OSNetController.NETMODE.JOIN_OR_CREATE_PRIVATE_ROOM)
+						if (this.CurrentMode == NETMODE.CREATE_PRIVATE_ROOM || this.CurrentMode == NETMODE.JOIN_OR_CREATE_PRIVATE_ROOM)
 						{
 							LeanTween.moveLocalY(MultiJoiningButtonPanel.Get().Hands.gameObject, MultiJoiningButtonPanel.Get().Buttons[3].gameObject.transform.localPosition.y - 10f, (!MultiJoiningButtonPanel.Get().Hands.IsShowed) ? 0f : 0.1f);
 							MultiJoiningButtonPanel.Get().OnClick(3);
@@ -420,7 +420,7 @@ public class OSNetController : MonoBehaviour
 
 	private void OnPhotonCreateRoomFailed()
 	{
-		global::UnityEngine.Debug.LogError("OnPhotonCreateRoomFailed");
+		Debug.LogError("OnPhotonCreateRoomFailed");
 		if (MultiJoiningButtonPanel.Get())
 		{
 			MultiJoiningButtonPanel.Get().Label.SetText(ScriptLocalization.Get("OnlineMulti/CREATE_ROOM_FAILED") + " " + ScriptLocalization.Get("OnlineMulti/RECONNECTING"));
@@ -430,7 +430,7 @@ public class OSNetController : MonoBehaviour
 
 	private void OnConnectionFail(DisconnectCause cause)
 	{
-		global::UnityEngine.Debug.LogError("OnConnectionFail casue: " + cause);
+		Debug.LogError("OnConnectionFail casue: " + cause);
 		if (MultiJoiningButtonPanel.Get())
 		{
 			MultiJoiningButtonPanel.Get().Label.SetText(ScriptLocalization.Get("OnlineMulti/CONNECTION_FAILED") + " " + ScriptLocalization.Get("OnlineMulti/RECONNECTING"));
@@ -440,7 +440,7 @@ public class OSNetController : MonoBehaviour
 
 	private void OnFailedToConnectToPhoton()
 	{
-		global::UnityEngine.Debug.LogError("OnFailedToConnectToPhoton");
+		Debug.LogError("OnFailedToConnectToPhoton");
 		if (MultiJoiningButtonPanel.Get())
 		{
 			MultiJoiningButtonPanel.Get().Label.SetText(ScriptLocalization.Get("OnlineMulti/CONNECTION_FAILED") + " " + ScriptLocalization.Get("OnlineMulti/RECONNECTING"));
@@ -450,11 +450,11 @@ public class OSNetController : MonoBehaviour
 
 	private void OnDisconnectedFromPhoton()
 	{
-		global::UnityEngine.Debug.LogError("OnDisconnectedFromPhoton");
+		Debug.LogError("OnDisconnectedFromPhoton");
 		// The disconnected text shows only when no retry is pending and the disconnect was not a
 		// self-triggered switch to creating a public room (-2). This keeps it from replacing the
 		// reconnecting text.
-		if (MultiJoiningButtonPanel.Get() && !MultiJoiningButtonPanel.Get().IsBack() && MultiJoiningButtonPanel.Get().GetState() != MultiJoiningButtonPanel.MenuState.MULTIPRIVATE && MultiJoiningButtonPanel.Get().GetState() != MultiJoiningButtonPanel.MenuState.NONE && this.TimeToRepeatLastOperation <= 0f && this.TimeSinceLastJoinRandomOrCustomRoom != -2f && this.CurrentMode != OSNetController.NETMODE.NONE)
+		if (MultiJoiningButtonPanel.Get() && !MultiJoiningButtonPanel.Get().IsBack() && MultiJoiningButtonPanel.Get().GetState() != MultiJoiningButtonPanel.MenuState.MULTIPRIVATE && MultiJoiningButtonPanel.Get().GetState() != MultiJoiningButtonPanel.MenuState.NONE && this.TimeToRepeatLastOperation <= 0f && this.TimeSinceLastJoinRandomOrCustomRoom != -2f && this.CurrentMode != NETMODE.NONE)
 		{
 			MultiJoiningButtonPanel.Get().Label.SetText(ScriptLocalization.Get("OnlineMulti/DISCONNECTED"));
 		}
@@ -467,7 +467,7 @@ public class OSNetController : MonoBehaviour
 	{
 		if (!this.WaitForOpponent)
 		{
-			global::UnityEngine.Debug.Log("BeginWaitForOpponent()");
+			Debug.Log("BeginWaitForOpponent()");
 			this.WaitForOpponent = true;
 			if (MultiJoiningButtonPanel.Get())
 			{
@@ -486,11 +486,11 @@ public class OSNetController : MonoBehaviour
 		roomOptions.isVisible = isPublic;
 		roomOptions.isOpen = true;
 		roomOptions.maxPlayers = 2;
-		roomOptions.customRoomProperties = new global::ExitGames.Client.Photon.Hashtable();
+		roomOptions.customRoomProperties = new ExitGames.Client.Photon.Hashtable();
 		roomOptions.customRoomProperties["ProposedCharacter"] = GameSettings.Instance.NetMyGentelmanId;
 		roomOptions.customRoomProperties["ProposedScene"] = GameSettings.Instance.NetMySceneId;
 		roomOptions.customRoomProperties["Grammar"] = ((!GameSettings.Instance.NewGrammar) ? "old" : "new");
-		roomOptions.customRoomProperties["Platform"] = global::UnityEngine.Application.platform.ToString();
+		roomOptions.customRoomProperties["Platform"] = Application.platform.ToString();
 		roomOptions.customRoomProperties["MatchVer"] = GameSettings.Instance.MatchVer;
 		roomOptions.customRoomProperties["NextSceneName"] = this.NextSceneName;
 		return roomOptions;
@@ -498,7 +498,7 @@ public class OSNetController : MonoBehaviour
 
 	private void PrepareJoinAndGoToNextScene()
 	{
-		global::UnityEngine.Debug.Log("PrepareJoinAndGoToNextScene()");
+		Debug.Log("PrepareJoinAndGoToNextScene()");
 		// The room is closed and hidden before leaving, so no third client can try to join in the
 		// time before the scene load.
 		PhotonNetwork.room.open = false;
@@ -516,22 +516,22 @@ public class OSNetController : MonoBehaviour
 
 	private void OnJoinedRoom()
 	{
-		global::UnityEngine.Debug.Log("OnJoinedRoom with CurrentMode: " + this.CurrentMode);
+		Debug.Log("OnJoinedRoom with CurrentMode: " + this.CurrentMode);
 		switch (this.CurrentMode)
 		{
-		case OSNetController.NETMODE.CREATE_PUBLIC_ROOM:
+		case NETMODE.CREATE_PUBLIC_ROOM:
 			this.BeginWaitForOpponent();
 			break;
-		case OSNetController.NETMODE.JOIN_RANDOM_ROOM:
+		case NETMODE.JOIN_RANDOM_ROOM:
 			this.PrepareJoinAndGoToNextScene();
 			break;
-		case OSNetController.NETMODE.CREATE_PRIVATE_ROOM:
+		case NETMODE.CREATE_PRIVATE_ROOM:
 			this.BeginWaitForOpponent();
 			break;
-		case OSNetController.NETMODE.JOIN_PRIVATE_ROOM:
+		case NETMODE.JOIN_PRIVATE_ROOM:
 			this.PrepareJoinAndGoToNextScene();
 			break;
-		case OSNetController.NETMODE.JOIN_OR_CREATE_PRIVATE_ROOM:
+		case NETMODE.JOIN_OR_CREATE_PRIVATE_ROOM:
 			// JoinOrCreateRoom can either create the room or join it. A count of 2 means someone
 			// else created it and this client is the joiner.
 			if (PhotonNetwork.room.playerCount == 2)
@@ -543,9 +543,9 @@ public class OSNetController : MonoBehaviour
 				this.BeginWaitForOpponent();
 			}
 			break;
-		case OSNetController.NETMODE.JOIN_OR_CREATE_RANDOM_PUBLIC_ROOM:
-		case OSNetController.NETMODE.JOIN_OR_CREATE_CUSTOM_PUBLIC_ROOM:
-			global::UnityEngine.Debug.Log("PhotonNetwork.room.playerCount " + PhotonNetwork.room.playerCount);
+		case NETMODE.JOIN_OR_CREATE_RANDOM_PUBLIC_ROOM:
+		case NETMODE.JOIN_OR_CREATE_CUSTOM_PUBLIC_ROOM:
+			Debug.Log("PhotonNetwork.room.playerCount " + PhotonNetwork.room.playerCount);
 			if (PhotonNetwork.room.playerCount == 2)
 			{
 				this.PrepareJoinAndGoToNextScene();
@@ -570,11 +570,11 @@ public class OSNetController : MonoBehaviour
 	/// </summary>
 	public void Disconnect()
 	{
-		global::UnityEngine.Debug.Log("OSNetController Disconnect");
+		Debug.Log("OSNetController Disconnect");
 		PhotonNetwork.Disconnect();
 		this.TimeToRepeatLastOperation = 0f;
-		this.CurrentMode = OSNetController.NETMODE.NONE;
-		this.LastMode = OSNetController.NETMODE.NONE;
+		this.CurrentMode = NETMODE.NONE;
+		this.LastMode = NETMODE.NONE;
 		this.TimeSinceCreatePublicRoom = -1f;
 		if (this.LastReconnectLeanTweanId >= 0)
 		{
@@ -599,22 +599,22 @@ public class OSNetController : MonoBehaviour
 	/// </summary>
 	public static OSNetController Get()
 	{
-		if (OSNetController.Instance == null)
+		if (Instance == null)
 		{
 			GameObject gameObject = GameObject.Find("OSMAINNET");
 			if (!gameObject)
 			{
-				gameObject = (global::UnityEngine.Object.Instantiate(Resources.Load("OSMAINNET"), Vector3.zero, Quaternion.identity) as GameObject);
+				gameObject = Instantiate(Resources.Load("OSMAINNET"), Vector3.zero, Quaternion.identity) as GameObject;
 				gameObject.name = "OSMAINNET";
-				global::UnityEngine.Object.DontDestroyOnLoad(gameObject);
+				DontDestroyOnLoad(gameObject);
 			}
 			if (gameObject)
 			{
-				OSNetController.Instance = gameObject.GetComponent<OSNetController>();
+				Instance = gameObject.GetComponent<OSNetController>();
 			}
-			global::UnityEngine.Object.DontDestroyOnLoad(OSNetController.Instance);
+			DontDestroyOnLoad(Instance);
 		}
-		return OSNetController.Instance;
+		return Instance;
 	}
 
 	private enum NETMODE
