@@ -72,7 +72,7 @@ public class GameSettings : MonoBehaviour {
 
     bool MyLastWasSelectionScene = false;
 
-    [HeaderAttribute("Debug Logs:")]
+    [Header("Debug Logs:")]
 	public bool ShowFadeLogs = false;
 	public bool ShowPhotonLogs = false;
     public bool ShowMultiplayerLogs = false;
@@ -154,7 +154,7 @@ public class GameSettings : MonoBehaviour {
 
     public Dictionary<string, Sprite> Icons = new Dictionary<string, Sprite>();
 
-    [HeaderAttribute("Only For Debuging:")]
+    [Header("Only For Debuging:")]
     public float	InEditorMenuSpeed = 3.0f;
     public float	InEditorGameSpeed = 3.0f;
 
@@ -348,7 +348,7 @@ public class GameSettings : MonoBehaviour {
 	{
 		// This uses the same pause conditions as OnApplicationPause. That one can call this
 		// method, so both checks may run for a single pause.
-		if(!focusStatus && CanvasController.Instance && GameBaseController.Instance && !GameBaseController.Instance.Paused && Instance.GameType != GameSettings.EGameType.MULTIPLAYER && !Instance.TwitchEnabled)
+		if(!focusStatus && CanvasController.Instance && GameBaseController.Instance && !GameBaseController.Instance.Paused && Instance.GameType != EGameType.MULTIPLAYER && !Instance.TwitchEnabled)
         { 
 			CanvasController.Instance.OnPause();
 		}
@@ -400,7 +400,7 @@ public class GameSettings : MonoBehaviour {
 		// The pause menu opens only when a game is running and not already paused. It never opens
 		// in online multiplayer or with Twitch enabled, where play must keep running.
 		if (pauseStatus && CanvasController.Instance && GameBaseController.Instance && 
-			!GameBaseController.Instance.Paused && Instance.GameType != GameSettings.EGameType.MULTIPLAYER && !Instance.TwitchEnabled)
+			!GameBaseController.Instance.Paused && Instance.GameType != EGameType.MULTIPLAYER && !Instance.TwitchEnabled)
         {
             CanvasController.Instance.OnPause();
 		}
